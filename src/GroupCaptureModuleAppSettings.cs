@@ -39,8 +39,7 @@ namespace Mars.inPhoto.GroupCapture.Gui
     {
       get
       {
-        var settings = Properties.Settings.Default;
-        return settings;
+        return Properties.Settings.Default;
       }
     }
 
